@@ -15,6 +15,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Action;
+using PumpDBManager;
 
 
 namespace prineRix
@@ -224,7 +226,7 @@ namespace prineRix
                     {
                         if (m_StudyHist.AnimalInfos[i].PumpID == m_PumpList[j].PumpSerialNumber)
                         {
-                            if (m_PumpList[j].PumpState == default(PumpState) && m_StudyHist.AnimalInfos[i].AdministrationReasonOfStop == null)
+                            if (m_PumpList[j].PumpState == default(PumpStateType) && m_StudyHist.AnimalInfos[i].AdministrationReasonOfStop == null)
                             {
                                 cnt++;
                                 break;
@@ -253,7 +255,7 @@ namespace prineRix
                     {
                         if (m_StudyHist.AnimalInfos[i].PumpID == m_PumpList[j].PumpSerialNumber)
                         {
-                            if (m_PumpList[j].PumpState != default(PumpState) || m_StudyHist.AnimalInfos[i].AdministrationReasonOfStop != null)
+                            if (m_PumpList[j].PumpState != default(PumpStateType) || m_StudyHist.AnimalInfos[i].AdministrationReasonOfStop != null)
                             {
                                 skip = true;
                                 break;
@@ -673,7 +675,7 @@ namespace prineRix
                     {
                         if (m_StudyHist.AnimalInfos[i].PumpID == m_PumpList[j].PumpSerialNumber)
                         {
-                            if (m_PumpList[j].PumpState != default(PumpState) || m_StudyHist.AnimalInfos[i].AdministrationReasonOfStop != null)
+                            if (m_PumpList[j].PumpState != default(PumpStateType) || m_StudyHist.AnimalInfos[i].AdministrationReasonOfStop != null)
                             {
                                 cnt++;
                                 break;

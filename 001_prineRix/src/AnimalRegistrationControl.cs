@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
+using PumpDBManager;
 
 namespace prineRix
 {
@@ -1476,7 +1477,7 @@ namespace prineRix
 
             // Replies with any result code other than IsValid are ignored apart from closing the
             // dialog above.
-            if (recvresult == Communication.RecvCode.IsValid)
+            if (recvresult == Communication.RecvCode.RECV_NOERROR)
             {
                 // Each valid reply replaces the whole detected list, so rows are assigned from
                 // this reply only.

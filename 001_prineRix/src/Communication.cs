@@ -19,6 +19,7 @@ using System.Threading;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using PumpDBManager;
 
 namespace prineRix
 {

@@ -8,6 +8,7 @@
  * place on the owning object.
  */
 using System;
+using PumpDBManager;
 
 namespace prineRix
 {

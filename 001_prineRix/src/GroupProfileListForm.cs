@@ -13,6 +13,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.VisualBasic.FileIO;
+using PumpDBManager;
 namespace prineRix
 {
     /// <summary>
@@ -83,7 +84,7 @@ namespace prineRix
         public event delegateEventHandler clickButtonClose;
 
         /// <summary>
-        /// Unit text for the schedule: InfusionUnit.UL shows as a flow rate, and any other unit
+        /// Unit text for the schedule: InfusionUnitType.ul_hr shows as a flow rate, and any other unit
         /// shows as a dose.
         /// </summary>
         public const string LABEL_INFUSION_TYPE_FLOWRATE = "ul/hr";
@@ -240,7 +241,7 @@ namespace prineRix
             // Profile-wide units: the infusion unit picks between the two labels, and the time
             // unit enum indexes UserDef.TimeUnitList2.
             this.textBoxGroupID.Text = this.m_GroupInfos[idx].GroupID;
-            this.textBoxInfusionUnit.Text = (m_GroupInfos[idx].IProtocol.InfUnit == InfusionUnit.UL) ?
+            this.textBoxInfusionUnit.Text = (m_GroupInfos[idx].IProtocol.InfUnit == InfusionUnitType.ul_hr) ?
                 LABEL_INFUSION_TYPE_FLOWRATE : LABEL_INFUSION_TYPE_DOSE;
             // TUnit is cast to int, so the enum's order must match the order of TimeUnitList2.
             this.textBoxTimeUnit.Text =
@@ -297,20 +298,20 @@ namespace prineRix
                     this.m_GroupInfos[idx].IProtocol.Duration[i].ToString();
 
                     // KVO rows always show a flow rate whatever the profile unit; their durations
-                    // are in minutes for rows 0 and 1 and in hours for any later KVO row.
+                    // are in hours for rows 0 and 1 and in minutes for the flushing row.
                     if (m_GroupInfos[idx].UseKVO && i < UserDef.KVOShift)
                     {
                         this.dataGridViewSchedule.Rows[i].Cells[COL_INF_AMOUNT_UNIT].Value =
                             LABEL_INFUSION_TYPE_FLOWRATE;
                         // Picks the duration unit for a KVO row by its position.
                         this.dataGridViewSchedule.Rows[i].Cells[COL_DURATION_UNIT].Value =
-                            (i < 2) ? UserDef.TimeUnitList2[(int)TimeUnit.Min] :
-                            UserDef.TimeUnitList2[(int)TimeUnit.Hr];
+                            (i < 2) ? UserDef.TimeUnitList2[(int)TimeUnitType.hr] :
+                            UserDef.TimeUnitList2[(int)TimeUnitType.min];
                     }
                     else
                     {
                         this.dataGridViewSchedule.Rows[i].Cells[COL_INF_AMOUNT_UNIT].Value
-                        = this.m_GroupInfos[idx].IProtocol.InfUnit == InfusionUnit.UL ?
+                        = this.m_GroupInfos[idx].IProtocol.InfUnit == InfusionUnitType.ul_hr ?
                             LABEL_INFUSION_TYPE_FLOWRATE : LABEL_INFUSION_TYPE_DOSE;
 
                         this.dataGridViewSchedule.Rows[i].Cells[COL_DURATION_UNIT].Value

@@ -8,6 +8,7 @@ using System.Drawing;
 using System.Drawing.Text;
 
 using System.Runtime.InteropServices;
+using PumpDBManager;
 
 
 

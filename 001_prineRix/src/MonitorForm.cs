@@ -15,6 +15,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DataPoint = System.Windows.Forms.DataVisualization.Charting.DataPoint;
+using Action;
+using PumpDBManager;
 
 namespace prineRix
 {

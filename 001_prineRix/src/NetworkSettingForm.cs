@@ -9,6 +9,8 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Action;
+using PumpDBManager;
 
 namespace prineRix
 {

@@ -4,6 +4,8 @@
  * it, so an edited copy must be stored back to change the original. A default instance has a null
  * serial number, zero counts and each enum at its zero value.
  */
+using PumpDBManager;
+
 namespace prineRix
 {
     /// <summary>

@@ -1,3 +1,5 @@
+using PumpDBManager;
+
 namespace prineRix
 {
 	partial class RegistInfoForm

@@ -14,6 +14,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Globalization;
 using Microsoft.VisualBasic.FileIO;
+using PumpDBManager;
 
 namespace prineRix
 {

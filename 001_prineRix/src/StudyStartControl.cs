@@ -14,6 +14,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Linq;
 using System.Threading;
+using Action;
+using PumpDBManager;
 
 namespace prineRix
 {
@@ -1644,7 +1646,7 @@ namespace prineRix
         /// </summary>
         private void pumpManagementProccess(byte[] recvdata, Communication.RecvCode code)
         {
-            if (code == Communication.RecvCode.RECV_OK)
+            if (code == Communication.RecvCode.RECV_NOERROR)
             {
                 // Too short to hold a command and an address: only m_IsClearLog is cleared, which
                 // releases the START_PREPARED wait.

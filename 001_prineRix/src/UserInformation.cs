@@ -4,6 +4,7 @@
  * department text.
  */
 using System;
+using PumpDBManager;
 
 namespace prineRix
 {

@@ -19,6 +19,7 @@ using System.IO.Compression;
 using System.Security.Cryptography;
 
 using Action;
+using PumpDBManager;
 
 namespace prineRix
 {

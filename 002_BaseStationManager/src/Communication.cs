@@ -15,6 +15,7 @@ using System.Text;
 using System.Net;
 using System.Net.Sockets;
 using System.Windows.Forms;
+using GetPumpListOption = prineRix.Communication.GetPumpListOption;
 
 namespace BaseStationManager
 {

@@ -10,5 +10,6 @@ namespace PumpDBManager
 	{
 		Administrator,	///< (0) 管理者
 		Operator,		///< (1) 操作者　
+		Service,		///< (2) サービス
 	}
 }

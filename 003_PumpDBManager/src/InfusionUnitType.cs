@@ -10,6 +10,8 @@ namespace PumpDBManager
 	{
 		ul_hr,			///<summary> (0) μl/hr</summary>
 		ug_kg_hr,		///<summary> (1) μg/kg/hr</summary>
-		mg_kg_hr			///<summary> (2) mg/kg/hr</summary>
+		mg_kg_hr,		///<summary> (2) mg/kg/hr</summary>
+		ug_kg_day,		///<summary> (3) μg/kg/day</summary>
+		mg_kg_day		///<summary> (4) mg/kg/day</summary>
 	};
 }

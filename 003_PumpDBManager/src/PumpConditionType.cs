@@ -10,6 +10,7 @@ namespace PumpDBManager
 	{
 		STATE_NEW,					///<summary> (0) 新品</summary>
 		STATE_USED,					///<summary> (1) 使用済み</summary>
-		STATE_ERROR					///<summary> (2) 故障</summary>
+		STATE_ERROR,				///<summary> (2) 故障</summary>
+		GOOD = STATE_NEW			///<summary> (0) 正常（STATE_NEWと同値）</summary>
 	};
 }

@@ -11,6 +11,7 @@ namespace PumpDBManager
 	public enum PumpStateType
 	{
 		STATE_IDLE,					///<summary> (0) アイドル状態</summary>
+		STATE_READY = STATE_IDLE,	///<summary> (0) 準備完了（STATE_IDLEと同値）</summary>
 		STATE_STANDBY,				///<summary> (1) スタンバイ状態</summary>
 		STATE_SETSCHEDULE,			///<summary> (2) 条件設定済状態</summary>
 		STATE_ADMINISTERING,		///<summary> (3) 投与動作状態</summary>

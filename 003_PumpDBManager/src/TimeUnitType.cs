@@ -1,5 +1,5 @@
 /*
- * Time units of hour, day and week; hr (0) is InfusionProtocol's initial and reset value.
+ * Time units of minute, hour, day and week, in the order of UserDef.TimeUnitList; hr is InfusionProtocol's initial and reset value.
  */
 namespace PumpDBManager
 {
@@ -8,8 +8,9 @@ namespace PumpDBManager
 	/// </summary>
 	public enum TimeUnitType
 	{
-		hr,		///<summary> (0) hur</summary>
-		day,	///<summary> (1) day</summary>
-		week	///<summary> (2) week</summary>
+		min,	///<summary> (0) min</summary>
+		hr,		///<summary> (1) hur</summary>
+		day,	///<summary> (2) day</summary>
+		week	///<summary> (3) week</summary>
 	};
 }
