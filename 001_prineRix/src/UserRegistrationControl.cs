@@ -139,10 +139,10 @@ namespace prineRix
         private void dataGridViewOperatorList_CurrentCellChanged(object sender, EventArgs e)
         {
             // Loads the selected row into the operator edit boxes, so Add then acts on that row.
-            int _select = this.dataGridViewOperatorList.CurrentCell.RowIndex;
+            int _select = this.dataGridViewOperatorList.CurrentCellAddress.Y;
 
             // Returns without changing the edit boxes when the index falls outside the grid's
-            // rows.
+            // rows, or is -1 while the grid has no current cell (as during a rebind).
             if ((_select < 0) || (_select >= this.dataGridViewOperatorList.Rows.Count))
             {
                 return;
