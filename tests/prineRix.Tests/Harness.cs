@@ -14,7 +14,7 @@ namespace prineRix.Tests
     /// Runs the program's own classes as MainForm joins them: a fresh data folder per test, access
     /// to the forms' private parts, and answers to the modal message boxes they raise.
     /// </summary>
-    static class Harness
+    static partial class Harness
     {
         /// <summary>The lock object DataManagement shares, as MainForm holds it.</summary>
         public static object Lock = new object();
