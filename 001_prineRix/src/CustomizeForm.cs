@@ -4,7 +4,7 @@
  * up-down controls, applies localized texts and fonts when a MessageList is given, and starts
  * every Add and Delete button disabled. TextChanged and SelectedIndexChanged handlers then switch
  * those buttons on and off, and the Add and Delete handlers edit only the list boxes. Nothing
- * reaches m_CustomData until OK copies the controls back and saves; Cancel just disposes the form.
+ * reaches m_CustomData until OK copies the controls back and saves; Cancel just closes the form.
  */
 using System;
 using System.Drawing;
@@ -337,20 +337,20 @@ namespace prineRix
                 this.m_CustomData.AdministrationRoute.Add(this.listBoxAdministrationRoute.Items[i].ToString());
             }
 
-            // If saving throws, control leaves this handler before Dispose and the form stays
+            // If saving throws, control leaves this handler before Close and the form stays
             // open.
             this.m_DM.saveCostomizeData(this.m_CustomData, this.m_DM.BaseDirectory);
 
-            Dispose();
+            Close();
         }
 
         /// <summary>
-        /// Disposes without touching m_CustomData, so list and default edits made in the dialog are
+        /// Closes without touching m_CustomData, so list and default edits made in the dialog are
         /// dropped.
         /// </summary>
         private void buttonCancel_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         #endregion

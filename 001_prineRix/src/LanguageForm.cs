@@ -108,8 +108,8 @@ namespace prineRix
 
         private void buttonClose_Click(object sender, EventArgs e)
         {
-            // Disposing the form also closes it; its controls cannot be used afterwards.
-            Dispose();
+            // Closing ends the dialog; the caller disposes it afterwards.
+            Close();
         }
 
         //画面情報を再描画する

@@ -59,7 +59,7 @@ namespace prineRix
 		#region Controler Event Functions
 		private void buttonOK_Click(object sender, EventArgs e)
 		{
-			this.Dispose();
+			this.Close();
 		}
 		#endregion
 		private void drawText(MessageList msglst)

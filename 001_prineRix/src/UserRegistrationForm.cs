@@ -5,7 +5,7 @@
  * Operator passwords are kept in a parallel array because the grid does not show them. Selecting a
  * row loads it into the operator editor, Add checks the editor and writes it back to that row, and
  * Delete blanks the row. OK validates a copy of the data and, only if it passes, writes into the
- * kept record, saves it and disposes the form, while Cancel disposes without writing.
+ * kept record, saves it and closes the form, while Cancel closes without writing.
  */
 using System;
 using System.Collections.Generic;
@@ -412,8 +412,8 @@ namespace prineRix
 			// The record is saved to the DataManagement base directory before the form closes.
 			m_DM.saveUserInfo(m_LocalUserInfo,m_DM.BaseDirectory);				// BaseDirectoryに保存
 			
-			// Disposing closes the dialog; no DialogResult is set on this path.
-			this.Dispose();
+			// Closing ends the dialog and the caller disposes it; no DialogResult is set on this path.
+			this.Close();
 		}
 
 		/// <summary>
@@ -422,7 +422,7 @@ namespace prineRix
 		/// </summary>
 		private void buttonCancel_Click(object sender, EventArgs e)
 		{
-			this.Dispose();
+			this.Close();
 		}
 
 		/// <summary>

@@ -4,7 +4,7 @@
  * LinkLabels become a support page link, picked by language title, and a mailto link built from
  * the email label text. Each link stores its target in LinkData, and the click handlers pass that
  * to Process.Start so the shell opens the browser or mail client. setDisplayFont runs last, so its
- * fonts replace the designer fonts. OK disposes the form.
+ * fonts replace the designer fonts. OK closes the form.
  */
 using System;
 using System.ComponentModel;
@@ -109,8 +109,8 @@ namespace prineRix
         /// </summary>
         private void buttonOK_Click(object sender, System.EventArgs e)
         {
-            //オブジェクトを解放する
-            this.Dispose();
+            // Closes the dialog; the caller disposes it.
+            this.Close();
         }
 
         //表示すべき言語名に応じて、フォントの変更を行う
