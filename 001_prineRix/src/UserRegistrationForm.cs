@@ -200,9 +200,10 @@ namespace prineRix
 		{
 			// Fills the operator editor from the newly selected row so that Add can edit that row
 			// in place.
-			int RowIndex = dataGridViewOperatorList.CurrentCell.RowIndex;
+			int RowIndex = dataGridViewOperatorList.CurrentCellAddress.Y;
 
-			// Skips any position that lies outside the grid's rows.
+			// Skips any position that lies outside the grid's rows, or -1 while the grid has no
+			// current cell (as during a rebind).
 			if(RowIndex < 0 || RowIndex >= dataGridViewOperatorList.Rows.Count)
 			{
 				return;
