@@ -454,7 +454,7 @@ namespace prineRix
         /// </summary>
         private void buttonCancel_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         private void buttonOK_Click(object sender, EventArgs e)
@@ -493,7 +493,7 @@ namespace prineRix
             }
 
             // The form closes here whether or not the saving steps above threw.
-            this.Dispose();
+            this.Close();
         }
 
         /// <summary>

@@ -3231,11 +3231,11 @@ namespace prineRix
         }
 
         /// <summary>
-        /// Dispose closes the window and releases its controls.
+        /// Close ends the dialog; the caller disposes the window and its controls.
         /// </summary>
         private void buttonClose_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         #endregion Methods

@@ -296,8 +296,8 @@ namespace prineRix
         /// <param name="e"></param>
         private void buttonCancel_Click(object sender, EventArgs e)
         {
-            // Disposing the form closes it without returning a dialog result.
-            Dispose();
+            // Closing the form ends the dialog; the caller disposes it.
+            Close();
         }
         
         /// <summary>
