@@ -10,6 +10,8 @@ gcc -shared -fPIC -o "$root/stubs/user32/libuser32.so" "$root/stubs/user32/user3
 # Mono names another managed process after its runtime binary, so the program runs through a copy
 # of the runtime named prineRix: the single-instance check then finds an earlier copy by name.
 cp -u "$(readlink -f "$(command -v mono)")" "$bin/prineRix"
+# Mono's chart assembly is unfinished; its stand-in goes beside the program, where Mono loads it first.
+cp -u "$root/stubs/DataVisualization/bin/Debug/net48/System.Windows.Forms.DataVisualization.dll" "$bin/"
 mono "$root/stubs/BaseStation/bin/Debug/net48/BaseStation.exe" --pumps "$root/stubs/BaseStation/pumps.txt" "$@" \
     > /tmp/prineRix-basestation.log 2>&1 &
 station=$!
