@@ -337,20 +337,20 @@ namespace prineRix
                 this.m_CustomData.AdministrationRoute.Add(this.listBoxAdministrationRoute.Items[i].ToString());
             }
 
-            // If saving throws, control leaves this handler before Dispose and the form stays
+            // If saving throws, control leaves this handler before Close and the form stays
             // open.
             this.m_DM.saveCostomizeData(this.m_CustomData, this.m_DM.BaseDirectory);
 
-            Dispose();
+            Close();
         }
 
         /// <summary>
-        /// Disposes without touching m_CustomData, so list and default edits made in the dialog are
+        /// Closes without touching m_CustomData, so list and default edits made in the dialog are
         /// dropped.
         /// </summary>
         private void buttonCancel_Click(object sender, EventArgs e)
         {
-            this.Dispose();
+            this.Close();
         }
 
         #endregion

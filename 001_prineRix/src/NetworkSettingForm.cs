@@ -55,11 +55,11 @@ namespace prineRix
 		}
 
 		/// <summary>
-		/// Disposing the form closes the dialog but leaves the shared connection as it is.
+		/// Closing the form ends the dialog but leaves the shared connection as it is.
 		/// </summary>
 		private void buttonClose_Click(object sender, EventArgs e)
 		{
-			this.Dispose();
+			this.Close();
 		}
 
 		private void drawText(MessageList msglst)
