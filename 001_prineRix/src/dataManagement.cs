@@ -153,14 +153,14 @@ namespace prineRix
 
                 for (int i = 0; i < filenames.Length; i++)
                 {
-                    // The ID is the text after the last backslash minus its final four characters,
+                    // The ID is the text after the last separator minus its final four characters,
                     // so it is right for a four-character extension that includes the dot. For
                     // example, C:\d\A01.xyz has length 12 and its last backslash at 4, so
                     // Substring(5, 12 - 9) yields A01.
-                    int index = filenames[i].LastIndexOf(@"\");
+                    int index = filenames[i].LastIndexOf(Path.DirectorySeparatorChar);
                     if (index < 0)
                     {
-                        // With no backslash, the whole name minus its last four characters is
+                        // With no separator, the whole name minus its last four characters is
                         // used.
                         studylist.Add(filenames[i].Substring(0, filenames[i].Length - 4));
                     }
