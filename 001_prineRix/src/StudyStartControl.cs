@@ -415,15 +415,15 @@ namespace prineRix
                             if (new string(pumpID_arr) == m_DataGridView[tabnum].Rows[rownum].Cells[COL_PUMP_ID].Value.ToString())
                             {
                                 // KVOStartTime and PumpStartTime become the current time, and the
-                                // exchange, flushing and administration start times are rewritten
-                                // using their distance from now. DateTime.Parse throws if any of
+                                // exchange, flushing and administration start times keep their
+                                // distance from the KVO start. DateTime.Parse throws if any of
                                 // those strings is empty or cannot be parsed.
                                 if (m_StudyHist.AnimalInfos[i].UseKVO)
                                 {
                                     DateTime sTime = DateTime.Now;
-                                    TimeSpan timeOffsetExchange = sTime - DateTime.Parse(m_StudyHist.AnimalInfos[i].ExchangeStartTime);
-                                    TimeSpan timeOffsetFlushing = sTime - DateTime.Parse(m_StudyHist.AnimalInfos[i].FlushingStartTime);
-                                    TimeSpan timeOffsetAdmin = sTime - DateTime.Parse(m_StudyHist.AnimalInfos[i].AdministrationStartTime);
+                                    TimeSpan timeOffsetExchange = DateTime.Parse(m_StudyHist.AnimalInfos[i].ExchangeStartTime) - DateTime.Parse(m_StudyHist.AnimalInfos[i].KVOStartTime);
+                                    TimeSpan timeOffsetFlushing = DateTime.Parse(m_StudyHist.AnimalInfos[i].FlushingStartTime) - DateTime.Parse(m_StudyHist.AnimalInfos[i].KVOStartTime);
+                                    TimeSpan timeOffsetAdmin = DateTime.Parse(m_StudyHist.AnimalInfos[i].AdministrationStartTime) - DateTime.Parse(m_StudyHist.AnimalInfos[i].KVOStartTime);
 
                                     m_StudyHist.AnimalInfos[i].KVOStartTime =
                                         sTime.ToString(UserDef.DateTimeFormat);
