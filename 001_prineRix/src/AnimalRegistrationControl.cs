@@ -1475,7 +1475,7 @@ namespace prineRix
                 }
             }
 
-            // Replies with any result code other than IsValid are ignored apart from closing the
+            // Replies with any result code other than RECV_NOERROR are ignored apart from closing the
             // dialog above.
             if (recvresult == Communication.RecvCode.RECV_NOERROR)
             {

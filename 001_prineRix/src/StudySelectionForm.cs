@@ -664,7 +664,7 @@ namespace prineRix
         }
 
         /// <summary>
-        /// Standard Windows Forms disposal; buttonCancel_Click reaches it through Dispose().
+        /// Standard Windows Forms disposal; MainForm calls Dispose() once ShowDialog returns.
         /// </summary>
         protected override void Dispose(bool disposing)
         {

@@ -1642,7 +1642,7 @@ namespace prineRix
         /// big-endian address. Pump replies carry the six-character pump ID in bytes 3 to 8, used
         /// to find the animal, and only animals without a stop reason are matched. Unless a branch
         /// returns early, every call ends by clearing m_IsClearLog and saving pump states; replies
-        /// other than RECV_OK do only that.
+        /// other than RECV_NOERROR do only that.
         /// </summary>
         private void pumpManagementProccess(byte[] recvdata, Communication.RecvCode code)
         {
