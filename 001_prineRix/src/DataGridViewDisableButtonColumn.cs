@@ -18,7 +18,18 @@ namespace prineRix
 
     public class DataGridViewDisableButtonCell : DataGridViewButtonCell
     {
-        public bool Enabled { get; set; } = true;
+        private bool m_Enabled;
+
+        public bool Enabled
+        {
+            get { return m_Enabled; }
+            set { m_Enabled = value; }
+        }
+
+        public DataGridViewDisableButtonCell()
+        {
+            m_Enabled = true;
+        }
 
         public override object Clone()
         {
@@ -55,7 +66,8 @@ namespace prineRix
             buttonArea.Height -= buttonAdjustment.Height;
             buttonArea.Width -= buttonAdjustment.Width;
             ButtonRenderer.DrawButton(graphics, buttonArea, PushButtonState.Disabled);
-            if (formattedValue is string text)
+            string text = formattedValue as string;
+            if (text != null)
             {
                 TextRenderer.DrawText(graphics, text, DataGridView.Font, buttonArea, SystemColors.GrayText);
             }
