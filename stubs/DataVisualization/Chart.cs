@@ -14,7 +14,7 @@ using System.Linq;
 
 namespace System.Windows.Forms.DataVisualization.Charting
 {
-    public enum SeriesChartType { Point = 0, Line = 3, StepLine = 5, Area = 13 }
+    public enum SeriesChartType { Line = 3, StepLine = 5, Area = 13 }
 
     public class ChartElement
     {
@@ -43,8 +43,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
 
     public class DataPoint : DataPointCustomProperties
     {
-        public DataPoint() : this(0, 0) { }
-
         public DataPoint(double xValue, double yValue)
         {
             XValue = xValue;
@@ -105,9 +103,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
     {
         private Color m_BackColor = Color.White;
 
-        public ChartArea() { }
-        public ChartArea(string name) { Name = name; }
-
         public Axis AxisX { get; } = new Axis();
         public Axis AxisY { get; } = new Axis();
         public Color BackColor { get { return m_BackColor; } set { m_BackColor = value; Changed(); } }
@@ -133,7 +128,6 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public ChartAreaCollection ChartAreas { get { return m_ChartAreas; } }
         public SeriesCollection Series { get { return m_Series; } }
         public BorderSkin BorderSkin { get; } = new BorderSkin();
-        public new Size Size { get { return base.Size; } set { base.Size = value; } }
 
         public void BeginInit() { }
         public void EndInit() { Invalidate(); }
