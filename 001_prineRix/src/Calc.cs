@@ -126,6 +126,8 @@ namespace Action
         /// <summary>
         /// Decodes one 12-byte log record into hist, overwriting every field. isPumpStop is set to
         /// whether the record is an end code; isPumpStart is left as given. Missing bytes read as 0.
+        /// The schedule's fixed first step (number 1) reads "Start" and protocol step j, sent as
+        /// number j + 2, reads "Step j + 1", as the monitor counts them.
         /// </summary>
         public static void calcLog2PumpHistory(ref PumpHistory hist, byte[] log, int calibration, ref bool isPumpStop, ref bool isPumpStart)
         {
@@ -149,8 +151,10 @@ namespace Action
                 hist.LogMessage = "End";
             else if (starttime == LOG_STOP_CODE)
                 hist.LogMessage = "Stop";
+            else if (rec[9] == 1)
+                hist.LogMessage = "Start";
             else
-                hist.LogMessage = string.Format("Step {0} {1:F2}ul/hr", rec[9], hist.Flowrate);
+                hist.LogMessage = string.Format("Step {0} {1:F2}ul/hr", rec[9] - 1, hist.Flowrate);
             if (hist.Idx >= BATTERY_LOW_FLAG)
                 hist.LogMessage += " BatteryLow";
         }

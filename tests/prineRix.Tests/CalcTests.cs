@@ -64,7 +64,7 @@ namespace prineRix.Tests
             Assert.Equal(3750, hist.Pulse);
             Assert.Equal(new DateTime(2024, 1, 1, 9, 0, 5), DateTime.Parse(hist.TimeStamp));
             Assert.DoesNotContain(",", hist.TimeStamp + hist.LogMessage);
-            Assert.Contains("BatteryLow", hist.LogMessage);
+            Assert.Equal("Step 1 1.00ul/hr BatteryLow", hist.LogMessage);   // protocol step 1 is sent as step 2
 
             byte[] end = (byte[])step.Clone();
             end[4] = 0x06; end[5] = end[6] = end[7] = end[8] = 0xFF;
@@ -73,6 +73,10 @@ namespace prineRix.Tests
             Assert.Equal(0xFFFFFFFFL, hist.Starttime);
             Assert.Equal(6, hist.Idx);
             Assert.DoesNotContain("BatteryLow", hist.LogMessage);
+
+            step[4] = 0x07; step[9] = 1;                                       // the fixed lead-in step
+            Calc.calcLog2PumpHistory(ref hist, step, 1000, ref stop, ref start);
+            Assert.Equal("Start", hist.LogMessage);
         }
     }
 }

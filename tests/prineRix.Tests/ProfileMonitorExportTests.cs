@@ -13,7 +13,7 @@ using Xunit;
 namespace prineRix.Tests
 {
     /// <summary>
-    /// The profile list, the dead-volume form, the monitor, past studies and the CSV report (issue 10),
+    /// The profile list, the dead-volume form, the monitor, past studies and the CSV report,
     /// on a study whose pump log comes from the base-station stand-in.
     /// </summary>
     public class ProfileMonitorExportTests
@@ -153,7 +153,7 @@ namespace prineRix.Tests
                 Assert.Equal(new object[] { "10", "400" }, new[] { 2, 3 }.Select(c => grid[c, 1].Value));   // 10 ul/hr × 1000 ug/ml / 25 g
                 Assert.Equal(4, Harness.Get<System.Collections.ICollection>(Harness.Get<object>(form, "m_SeriesScledule"), "Points").Count);
                 Assert.Equal("Step2 (1 / 1)", text("textBoxCurrentStep"));
-                Assert.EndsWith(" : Step 4 2.00ul/hr", text("textBoxLatestLog"));   // the end code is passed over
+                Assert.EndsWith(" : Step 3 2.00ul/hr", text("textBoxLatestLog"));   // the end code is passed over
                 decimal infused = decimal.Parse(text("textBoxTotalInfusedVol"));
                 Assert.InRange(infused, 10M, 10.2M);                                  // 5 ul in step 1, then 10 ul/hr for 30-31 min
 
@@ -232,8 +232,8 @@ namespace prineRix.Tests
             Assert.Equal("      : Doses[ug/kg/hr], 200.00, 166.67", row("      : Doses"));   // 5 ul/hr × 1000 ug/ml / 25 g and / 30 g
             string[] log = lines.SkipWhile(l => l != "<Infusion Log>").Skip(1).TakeWhile(l => l != "").ToArray();
             Assert.Equal(Log.Value.Count, log.Length);
-            Assert.EndsWith(" : Step 1 17.48ul/hr", log[0].Split(',')[1]);
-            Assert.EndsWith(" : Step 4 2.00ul/hr *2 log(s) skipped", log[1].Split(',')[2]);
+            Assert.EndsWith(" : Start", log[0].Split(',')[1]);
+            Assert.EndsWith(" : Step 3 2.00ul/hr *2 log(s) skipped", log[1].Split(',')[2]);
             Assert.Equal(", , ", log.Last());                               // the end code decodes as a stop: an empty cell
             Assert.Equal("TimeStamp : RefillVol[ul] : NewWeight[g] : NewConcentration : Remark, 2030/01/02 05:00 : 100 : 26 : 1040 : r, ", row("TimeStamp : RefillVol"));
             Assert.Equal("Administration StartAll, 2030/01/02 04:00, ", row("Administration StartAll"));
