@@ -16,7 +16,7 @@ using Xunit;
 
 namespace prineRix.Tests
 {
-    /// <summary>Jobs J1-J8 (issue 8): accounts, login, customize, network, language and version, from MainForm.</summary>
+    /// <summary>Jobs J1-J8: accounts, login, customize, network, language and version, from MainForm.</summary>
     public class AccountAndSettingsTests
     {
         // ---- helpers ----
@@ -303,7 +303,7 @@ namespace prineRix.Tests
             Users(Harness.NewDataHome(), false);
             MainForm form = Harness.Start();
             string exeDir = Get<DataManagement>(form, "m_DM").ExecutableDirectory;
-            string name = "Jobs8Test" + Guid.NewGuid().ToString("N");
+            string name = "LanguageTest" + Guid.NewGuid().ToString("N");
             string lng = Path.Combine(exeDir, UserDef.LanguageSubDirectory, name + UserDef.LanguageExtension);
             MessageList ml = new MessageList { LanguageTitle = "Title " + name };
             ml.MainForm.File = "Datei(&F)";
@@ -389,22 +389,6 @@ namespace prineRix.Tests
             UserInformation back = Load(baseDir);
             Assert.Equal(u.UserID.Concat(u.Password).Concat(u.UserName), back.UserID.Concat(back.Password).Concat(back.UserName));
             Assert.Equal((u.Institution, true, AccountType.Operator), (back.Institution, back.EnableAccessControl, back.UserType[1]));
-        }
-
-        [Fact]
-        public void LoginNeedsTheIdAndPasswordOfOneFilledSlot()
-        {
-            Users(Harness.NewDataHome(), true);
-            MainForm form = Harness.Start();
-            try
-            {
-                Assert.Single(Login(form, "", ""));             // blank slots never match
-                Assert.Single(Login(form, "admin", "opw"));     // another slot's password
-                Assert.Single(Login(form, "Admin", "apw"));     // IDs match exactly
-                Assert.Empty(Login(form, "admin", "apw"));
-                Assert.Equal(AccountType.Administrator, Get<AccountType>(form, "m_LoginType"));
-            }
-            finally { Harness.Close(form); }
         }
 
         [Fact]

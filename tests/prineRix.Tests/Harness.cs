@@ -1,8 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using Action;
 using Xunit;
 
 // The program's forms share one UI thread and one data folder, so the tests run one at a time.
@@ -122,6 +124,32 @@ namespace prineRix.Tests
         {
             Set(form, "ForceEndFlag", true);
             form.Dispose();
+        }
+    }
+
+    internal static class StandIn
+    {
+        public static string Hex(IEnumerable<byte> bytes)
+        {
+            return BitConverter.ToString(bytes.ToArray()).Replace('-', ' ');
+        }
+
+        public static long Time(byte[] bytes, int offset)
+        {
+            return (long)bytes[offset] << 24 | (long)bytes[offset + 1] << 16 | (long)bytes[offset + 2] << 8 | bytes[offset + 3];
+        }
+
+        /// <summary>A schedule as the study screen builds it: header, fixed step, the given steps, then unused ones.</summary>
+        public static byte[] Schedule(DateTime start, params byte[][] steps)
+        {
+            byte[] schedule = new byte[144];
+            Calc.createPumpScheduleHeader(start, false, false, false, false, 0, 1).CopyTo(schedule, 0);
+            Calc.calcSendBytesFromPulseDurationRepeatByte(1, 65535, 1, 0, 0).CopyTo(schedule, 8);
+            for (int j = 0; j < 15; j++)
+            {
+                (j < steps.Length ? steps[j] : Calc.calcSendBytesFromPulseDurationRepeatByte((byte)(j + 2), -3750, -1, 0, 255)).CopyTo(schedule, 16 + 8 * j);
+            }
+            return schedule;
         }
     }
 }

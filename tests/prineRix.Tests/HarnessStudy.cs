@@ -9,7 +9,7 @@ using Xunit;
 
 namespace prineRix.Tests
 {
-    /// <summary>The steps of a study as a user takes them (issue 9): header, animals and pumps, groups, start screen.</summary>
+    /// <summary>The steps of a study as a user takes them: header, animals and pumps, groups, start screen.</summary>
     static partial class Harness
     {
         /// <summary>

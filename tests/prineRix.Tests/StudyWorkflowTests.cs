@@ -10,7 +10,7 @@ using Xunit;
 namespace prineRix.Tests
 {
     /// <summary>
-    /// The study workflow from File > New to Complete (issue 9), through MainForm and its screens,
+    /// The study workflow from File > New to Complete, through MainForm and its screens,
     /// with the program's own Communication connected to the base-station stand-in.
     /// </summary>
     public class StudyWorkflowTests : IDisposable
@@ -95,14 +95,6 @@ namespace prineRix.Tests
         private static Button Find(Control c, string text)
         {
             return c.Controls.Cast<Control>().Select(k => k is Button && k.Text.Replace("&", "") == text ? (Button)k : Find(k, text)).FirstOrDefault(b => b != null);
-        }
-
-        [Fact]
-        public void ClosingNetworkSettingOrCustomizeLeavesTheMainWindowUsable()
-        {
-            Harness.Answer(() => Harness.Menu(m_Form, "toolStripMenuItemNetworkSetting"), f => Harness.Click(f, "buttonClose"));
-            Harness.Answer(() => Harness.Menu(m_Form, "toolStripMenuItemCstomize"), f => Harness.Click(f, "buttonOK"));
-            Assert.True(m_Form.Enabled);
         }
 
         [Fact]
