@@ -82,7 +82,6 @@ namespace prineRix.Tests
             ExceptionDispatchInfo err = null;
             List<string> texts = Harness.Answer(() => Get<ToolStripMenuItem>(form, menuItem).PerformClick(), f =>
             {
-                if (f is LogoForm) return;      // the splash closes itself
                 try { body(f); }
                 catch (Exception e) { err = ExceptionDispatchInfo.Capture(e); }
                 finally { if (f.Visible) f.Close(); }

@@ -14,7 +14,6 @@ namespace prineRix.Tests
         /// Runs action; each modal form it opens on this thread gets the next step, run after the
         /// tick that found it so that the step's own message boxes get answered (OK). A step must
         /// close its form; one that throws or leaves it open has it closed and fails the test.
-        /// Forms of other threads (the start-up logo) are left alone.
         /// </summary>
         public static List<string> Steps(System.Action action, params Action<Form>[] steps)
         {
@@ -22,7 +21,6 @@ namespace prineRix.Tests
             Exception error = null;
             List<string> texts = Answer(action, f =>
             {
-                if (f.InvokeRequired) return;
                 f.BeginInvoke((MethodInvoker)(() =>
                 {
                     try { queue.Dequeue()(f); }

@@ -73,7 +73,8 @@ namespace prineRix.Tests
 
         /// <summary>
         /// Runs action while answering each message box it opens with the next answer (OK once
-        /// they run out); returns the texts shown. Other modal forms go to onDialog.
+        /// they run out); returns the texts shown. Other modal forms go to onDialog. Forms of other
+        /// threads (the start-up logo, which closes itself) are left alone.
         /// </summary>
         public static List<string> Answer(System.Action action, Action<Form> onDialog, params DialogResult[] answers)
         {
@@ -83,7 +84,7 @@ namespace prineRix.Tests
             {
                 foreach (Form f in new List<Form>(Application.OpenForms.Cast()))
                 {
-                    if (!f.Modal || !f.Visible || f.Tag as string == "answered") continue;
+                    if (f.InvokeRequired || !f.Modal || !f.Visible || f.Tag as string == "answered") continue;
                     f.Tag = "answered";
                     if (f.GetType().Name == "MessageBoxForm")
                     {
@@ -114,6 +115,15 @@ namespace prineRix.Tests
         public static MainForm Start()
         {
             MainForm form = new MainForm();
+            // The splash runs on a thread of its own and closes itself after 2 s. The window is shown
+            // once it has, as Mono's X11 driver can hang when two threads drive the display at once.
+            DateTime end = DateTime.Now.AddSeconds(20);
+            while (Get<LogoForm>(form, "LoadForm") == null || !Get<LogoForm>(form, "LoadForm").IsDisposed)
+            {
+                Assert.True(DateTime.Now < end, "the splash stayed open");
+                System.Threading.Thread.Sleep(20);
+            }
+            System.Threading.Thread.Sleep(200);
             form.Show();
             Application.DoEvents();
             return form;

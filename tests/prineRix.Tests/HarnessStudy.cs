@@ -33,9 +33,7 @@ namespace prineRix.Tests
             dm.saveCostomizeData(custom, baseDir);
             dm.saveGroupInfoData(Profile("G1", null, 10, 100, 500, 100, 1, 200, 1), "G1");
             dm.saveGroupInfoData(Profile("G2", new[] { 0.5M, 1, 1, 0.5M, 6, 10 }, 1, 200, 400, 50, 1), "G2");
-            MainForm form = Start();
-            Until(() => Application.OpenForms.Count == 1);      // the splash closed
-            return form;
+            return Start();
         }
 
         static GroupInformation Profile(string id, decimal[] kvo, decimal mgml, decimal low, decimal high, params decimal[] steps)
