@@ -118,7 +118,8 @@ namespace prineRix.Tests
             // The splash runs on a thread of its own and closes itself after 2 s. The window is shown
             // once it has, as Mono's X11 driver can hang when two threads drive the display at once.
             DateTime end = DateTime.Now.AddSeconds(20);
-            while (Get<LogoForm>(form, "LoadForm") == null || !Get<LogoForm>(form, "LoadForm").IsDisposed)
+            LogoForm logo;
+            while ((logo = Get<LogoForm>(form, "LoadForm")) == null || !logo.IsDisposed)
             {
                 Assert.True(DateTime.Now < end, "the splash stayed open");
                 System.Threading.Thread.Sleep(20);
