@@ -559,6 +559,9 @@ namespace prineRix
                                     isEnd = true;
                                     break;
                                 }
+                                // Steps back so the animal now at index i is checked against every row.
+                                i--;
+                                break;
                             }
                         }
                     }
