@@ -203,6 +203,7 @@ namespace prineRix
         /// Set by AsyncReadCallback when it stops reading; receiveDataAsync polls it every 10 ms.
         /// </summary>
         private bool m_Complete;                //受信が完了したときはtrue
+        private bool m_ReadPending;             //非同期受信が未完了のときはtrue
 
         /// <summary>
         /// When true, a sender that finds the client missing or disconnected calls reconnectHost.
@@ -286,14 +287,12 @@ namespace prineRix
         {
             m_Msg = string.Empty;
 
-            // Any earlier client is closed and dropped before a new one is made, so the field
-            // never refers to two live sockets.
+            // Any earlier receive thread is stopped and any earlier client closed and dropped
+            // before a new one is made, so the field never refers to two live sockets.
+            stopRecvThread();
             if (m_TcpClient != null)             // 念のため最初に切断する
             {
-                if (m_TcpClient.Connected)
-                {
-                    m_TcpClient.Close();
-                }
+                m_TcpClient.Close();
                 m_TcpClient = null;
             }
             
@@ -340,12 +339,10 @@ namespace prineRix
         {
             m_Msg = string.Empty;
 
+            stopRecvThread();
             if (m_TcpClient != null)             // 念のため最初に切断する
             {
-                if (m_TcpClient.Connected)
-                {
-                    m_TcpClient.Close();
-                }
+                m_TcpClient.Close();
                 m_TcpClient = null;
             }
 
@@ -1694,8 +1691,9 @@ namespace prineRix
         public RecvCode receiveDataAsync()
         {
             // Runs on the receive thread and blocks until it has a result. It starts one
-            // asynchronous read, then polls every 10 ms until AsyncReadCallback sets m_Complete,
-            // the timeout passes, or the thread is told to stop.
+            // asynchronous read unless an earlier one is still pending, then polls every 10 ms
+            // until AsyncReadCallback sets m_Complete, the timeout passes, or the thread is told
+            // to stop.
             m_Msg = string.Empty;
             try
             {
@@ -1717,7 +1715,11 @@ namespace prineRix
                 // one. The callback writes into whatever stream this field holds.
                 m_MemoryStream = new MemoryStream();
 
-                m_NetStream.BeginRead(m_ReadBuff, 0, m_ReadBuff.Length, AsyncReadCallback, m_NetStream);
+                if (!m_ReadPending)
+                {
+                    m_ReadPending = true;
+                    m_NetStream.BeginRead(m_ReadBuff, 0, m_ReadBuff.Length, AsyncReadCallback, m_NetStream);
+                }
                 while (!m_Complete)
                 {
                     Thread.Sleep(10);
@@ -1755,6 +1757,7 @@ namespace prineRix
             {
                 // Exceptions come back as RECV_EXCEPTION with the text in LastMessage; RawData
                 // keeps its earlier contents.
+                m_ReadPending = false;
                 m_Msg = "receiveDataAsync," + e.Message;
                 return RecvCode.RECV_EXCEPTION;                                     // 受信例外エラー
             }
@@ -1784,6 +1787,7 @@ namespace prineRix
                 {
                     //受信したデータが0バイトのとき
                     //切断されていると考えられるので受信終了
+                    m_ReadPending = false;
                     m_Complete = true;
                 }
                 else
@@ -1805,12 +1809,14 @@ namespace prineRix
                         {
                             // Nothing more is buffered, so receiveDataAsync can leave its polling
                             // loop on its next 10 ms check.
+                            m_ReadPending = false;
                             m_Complete = true;
                         }
                     }
                     catch (Exception e1)
                     {
                         //受信データ蓄積処理中に例外が発生
+                        m_ReadPending = false;
                         m_Msg = "AsyncReadCallback2," + e1.Message;
                     }
                 }
@@ -1818,6 +1824,7 @@ namespace prineRix
             catch (Exception e2)
             {
                 //非同期受信処理中に例外が発生
+                m_ReadPending = false;
                 m_Msg = "AsyncReadCallback1," + e2.Message;
             }
         }
@@ -1917,6 +1924,7 @@ namespace prineRix
                     // m_IsSent is cleared and the semaphore released before the handler runs, so a
                     // handler may itself send the next command. That send sets m_IsSent again, and
                     // this loop picks it up after the handler returns.
+                    StudyStatus currentState = m_CurrentState;
                     m_IsSent = false;
 
                     m_sem.Release();
@@ -1973,7 +1981,7 @@ namespace prineRix
                     // the handler. Handlers run on this background thread, so any that touch
                     // Windows Forms controls must marshal to the UI thread. Each handler gets its
                     // own copy of the bytes.
-                    switch (m_CurrentState)
+                    switch (currentState)
                     {
                         case StudyStatus.AnimalRegistration:
                             if (m_RecvProcess[STATE_ANIMALREGISTRATION] != null)
