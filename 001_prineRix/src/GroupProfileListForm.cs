@@ -96,6 +96,12 @@ namespace prineRix
         /// </summary>
         object m_rwLockObj;
 
+        /// <summary>
+        /// Set from the constructor's ReadOnly argument; when true, profiles cannot be edited or
+        /// deleted.
+        /// </summary>
+        bool m_ReadOnly;
+
         #region Controls
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.DataGridView dataGridViewGroupProfile;
@@ -139,6 +145,7 @@ namespace prineRix
             this.Icon = UserDef.AppIcon;
 
             m_rwLockObj = new object();
+            m_ReadOnly = ReadOnly;
 
             // Sets the starting button state only; checkButtonState changes Edit and Delete later,
             // whenever the selection changes.
@@ -191,7 +198,7 @@ namespace prineRix
 
             // Applies the language labels first and then the font for the language title.
             drawText(m_MessageList);
-            setDisplayFont(msglst.LanguageTitle);
+            setDisplayFont(msglst != null ? msglst.LanguageTitle : null);
         }
 
         #endregion
@@ -422,7 +429,7 @@ namespace prineRix
         {
             // CurrentCell is checked for null first, because the rest of the condition reads its
             // RowIndex.
-            if (dataGridViewGroupProfile.CurrentCell == null ||
+            if (m_ReadOnly || dataGridViewGroupProfile.CurrentCell == null ||
                 dataGridViewGroupProfile.CurrentCell.RowIndex < 0 ||
                 dataGridViewGroupProfile.CurrentCell.RowIndex >= m_GroupInfos.Count)
             {
@@ -466,7 +473,7 @@ namespace prineRix
         private void checkButtonState()
         {
             // Filler rows past the end of the list cannot be edited or deleted.
-            if (dataGridViewGroupProfile.CurrentCell.RowIndex < 0 ||
+            if (m_ReadOnly || dataGridViewGroupProfile.CurrentCell.RowIndex < 0 ||
                 dataGridViewGroupProfile.CurrentCell.RowIndex >= m_GroupInfos.Count)
             {
                 this.buttonEdit.Enabled = false;
@@ -536,7 +543,7 @@ namespace prineRix
             if (e.KeyData == Keys.Return)
             {
                 // Open Edit Dialog when Enter key is pressed (KeyDown)
-                if (dataGridViewGroupProfile.CurrentCell == null ||
+                if (m_ReadOnly || dataGridViewGroupProfile.CurrentCell == null ||
                     dataGridViewGroupProfile.CurrentCell.RowIndex < 0 ||
                     dataGridViewGroupProfile.CurrentCell.RowIndex >= m_GroupInfos.Count)
                 {
@@ -688,7 +695,8 @@ namespace prineRix
 
             // Putting back the current cell fires CurrentCellChanged, which refreshes the schedule
             // and the buttons for that row.
-            this.dataGridViewGroupProfile.CurrentCell = (idx >= 0) ? this.dataGridViewGroupProfile[0, idx] : null;
+            this.dataGridViewGroupProfile.CurrentCell = (idx >= 0) ?
+                this.dataGridViewGroupProfile[0, Math.Min(idx, this.dataGridViewGroupProfile.RowCount - 1)] : null;
             this.dataGridViewSchedule.CurrentCell = null;
             return true;
         }
