@@ -90,7 +90,7 @@ namespace prineRix
                 files = filenames;
                 for (int i = 0; i < filenames.Length; ++i)
                 {
-                    using (FileStream fs = new FileStream(filenames[i], FileMode.Open))
+                    using (FileStream fs = new FileStream(filenames[i], FileMode.Open, FileAccess.Read))
                     {
                         MessageList msglist = (MessageList)serializer.Deserialize(fs);
                         messagelists.Add(msglist);
