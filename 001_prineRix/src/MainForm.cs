@@ -85,6 +85,7 @@ namespace prineRix
         public MainForm()
         {
             InitializeComponent();
+            this.FormClosing += new FormClosingEventHandler(this.MainForm_FormClosing);
 
             this.Icon = UserDef.AppIcon;
 
@@ -284,6 +285,19 @@ for (int i = size; 0 < i; i--) {
             }
 
             return (true);
+        }
+
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            if (this.ForceEndFlag == false)
+            {
+                DialogResult result = MessageBox.Show(this.MsgBoxExitProgram_Message, this.MsgBoxExitProgram_Caption, MessageBoxButtons.OKCancel);
+                if (result == DialogResult.Cancel) {
+                    e.Cancel = true;
+                    return;
+                }
+                this.ForceEndFlag = true;
+            }
         }
 
         private void actionForClickLIControlCancelButton(object sender, EventArgs e)
