@@ -2217,8 +2217,9 @@ namespace prineRix
 
             if (m_StdStatus == StudyStatus.KVO)
             {
-                // The KVO extent is KVOInfo.Duration scaled by m_TimeLineGain.
-                m_AxisXMax = Convert.ToDouble(m_StudyHist.KVOInfo.Duration) * m_TimeLineGain;
+                // The KVO extent is KVOInfo.Duration in days, converted to hours and scaled by
+                // m_TimeLineGain.
+                m_AxisXMax = Convert.ToDouble(m_StudyHist.KVOInfo.Duration) * 24 * m_TimeLineGain;
                 switch (this.m_TimeUnitType)
                 {
                     case TimeUnitType.hr:
@@ -2586,8 +2587,9 @@ namespace prineRix
                 //JP: 結果の初期輸液速度の値
                 InfusionStartEpochTimeDVMod = 0;
 
-                // Measured results are drawn only in status Non, and only when pump records exist.
-                if (m_StudyHist.AnimalInfos[index].InfusionHistory.Count > 0 && (m_StdStatus != StudyStatus.KVO) && (m_StdStatus != StudyStatus.StudyStart))
+                // Measured results are drawn only in status Non, and only when the first plotted
+                // pump record exists.
+                if (m_StudyHist.AnimalInfos[index].InfusionHistory.Count > (m_StudyHist.AnimalInfos[index].UseActivation ? index_temp2 + 3 : index_temp2 + 1) && (m_StdStatus != StudyStatus.KVO) && (m_StdStatus != StudyStatus.StudyStart))
                 {
                     //EN: Fixed point inflation Specifies the times of step when activated by once + 1step + 2step
                     //JP: アクティベート時のステップ1度+1ステップ+2ステップ時の固定点インフレーションのts指定
@@ -2850,12 +2852,12 @@ namespace prineRix
                             {
                                 if (scnt == 0)
                                 {
-                                    infusionVolPerSchedule = m_StudyHist.AnimalInfos[index].m_InfusionProtocol.InfusionAmount[m_AnimalTimeLine.m_StepLine[scnt]]
+                                    infusionVolPerSchedule = getSegmentRate(index, m_AnimalTimeLine.m_StepLine[scnt])
                                         * Convert.ToDecimal(m_AnimalTimeLine.m_TimeLine[scnt].TotalHours);
                                 }
                                 else
                                 {
-                                    infusionVolPerSchedule = m_StudyHist.AnimalInfos[index].m_InfusionProtocol.InfusionAmount[m_AnimalTimeLine.m_StepLine[scnt]]
+                                    infusionVolPerSchedule = getSegmentRate(index, m_AnimalTimeLine.m_StepLine[scnt])
                                         * Convert.ToDecimal((m_AnimalTimeLine.m_TimeLine[scnt] - m_AnimalTimeLine.m_TimeLine[scnt - 1]).TotalHours);
                                 }
                                 infusionVolumeTmp += infusionVolPerSchedule;
@@ -2880,9 +2882,9 @@ namespace prineRix
                         // refill total divided by the first rate, counted from the pump start.
                         RemainingVol = m_TotalRefillVolume - infusionVolRemaining;
                         // A zero rate gives no estimate and blanks the box.
-                        if (m_StudyHist.AnimalInfos[index].m_InfusionProtocol.InfusionAmount[m_AnimalTimeLine.m_StepLine[Step]] != 0)
+                        if (getSegmentRate(index, m_AnimalTimeLine.m_StepLine[Step]) != 0)
                         {
-                            RemainingTime = RemainingVol / m_StudyHist.AnimalInfos[index].m_InfusionProtocol.InfusionAmount[m_AnimalTimeLine.m_StepLine[Step]];
+                            RemainingTime = RemainingVol / getSegmentRate(index, m_AnimalTimeLine.m_StepLine[Step]);
                             timeTemp = DateTime.Parse(m_StudyHist.AnimalInfos[index].PumpStartTime) + Stm_Time + TimeSpan.FromHours((double)RemainingTime);
                             this.textBoxExchangeTime.Text = timeTemp.ToString(UserDef.DateTimeFormat);
                         }
@@ -2973,6 +2975,19 @@ namespace prineRix
                 groupBoxCalculatedVolume.BackColor = m_groupBoxDefaultColor;
             }
         }
+        /// <summary>
+        /// Rate in ul/hr of a timeline segment: the KVO flow rate for TIMELINE_DV_STEP, otherwise
+        /// the protocol amount of that step.
+        /// </summary>
+        private decimal getSegmentRate(int index, int step)
+        {
+            if (step == TIMELINE_DV_STEP)
+            {
+                return m_StudyHist.KVOInfo.FlowRate;
+            }
+            return m_StudyHist.AnimalInfos[index].m_InfusionProtocol.InfusionAmount[step];
+        }
+
         /// <summary>
         /// Fills the current-step and latest-log boxes. The step is found from the elapsed time,
         /// shifted as in drawGraph; the log line comes from the newest pump record that is not a
