@@ -51,7 +51,7 @@ namespace prineRix
 				this.buttonConnect.Enabled = true;
 				this.buttonDisconnect.Enabled = false;
 			}
-			setDisplayFont(msglst.LanguageTitle);
+			setDisplayFont(msglst != null ? msglst.LanguageTitle : null);
 		}
 
 		/// <summary>
