@@ -125,10 +125,19 @@ namespace prineRix
                         // A case-insensitive comparison of full paths, so only a copy started from
                         // the same file counts: a copy run from another folder gives null here and
                         // both instances run.
-                        if (string.Compare(p.MainModule.FileName, exeName1, true) == 0)
+                        try
                         {
-                            // 検索したプロセスを返す。
-                            return p;
+                            if (string.Compare(p.MainModule.FileName, exeName1, true) == 0)
+                            {
+                                // 検索したプロセスを返す。
+                                return p;
+                            }
+                        }
+                        catch (System.ComponentModel.Win32Exception)
+                        {
+                        }
+                        catch (InvalidOperationException)
+                        {
                         }
                     }
 
