@@ -136,7 +136,7 @@ namespace prineRix
             drawText(msglst);
 
             // 表示フォントを設定する
-            setDisplayFont(msglst.LanguageTitle);
+            setDisplayFont(msglst == null ? String.Empty : msglst.LanguageTitle);
         }
         
         #region sort function relations
@@ -182,22 +182,22 @@ namespace prineRix
                 //sorting for StudyInfosList
                 switch (e.ColumnIndex)
                 {
-                    // On an ascending sort the list is ordered by the clicked column alone,
-                    // through the static comparers above.
+                    // On an ascending sort the list is ordered through StudyInfosComparer, with
+                    // the same tie-breaks as the grid comparer.
                     case COL_STUDY_NAME:
-                        m_StudyInfos.Sort(CompareByStudyNameAscending);
+                        m_StudyInfos.Sort(new StudyInfosComparer(SortOrder.Ascending, COL_STUDY_NAME));
                         break;
 
                     case COL_STUDY_ID:
-                        m_StudyInfos.Sort(CompareByStudyIDAscending);
+                        m_StudyInfos.Sort(new StudyInfosComparer(SortOrder.Ascending, COL_STUDY_ID));
                         break;
 
                     case COL_STUDY_DATE:
-                        m_StudyInfos.Sort(CompareByStudyDateAscending);
+                        m_StudyInfos.Sort(new StudyInfosComparer(SortOrder.Ascending, COL_STUDY_DATE));
                         break;
 
                     case COL_USER_NAME:
-                        m_StudyInfos.Sort(CompareByUserNameAscending);
+                        m_StudyInfos.Sort(new StudyInfosComparer(SortOrder.Ascending, COL_USER_NAME));
                         break;
 
                     default:
@@ -251,6 +251,7 @@ namespace prineRix
                 // the message list, with StudyStatus.Non and InfusionState.Non.
                 MonForm = new MonitorForm(ref m_StudyHist, ref m_RefillAlertVol, m_MessageList, StudyStatus.Non, InfusionState.Non);
             }
+            else { return; }
 
             try
             {
@@ -279,6 +280,7 @@ namespace prineRix
             {
                 MonForm = new MonitorForm(ref m_StudyHist, ref m_RefillAlertVol, m_MessageList, StudyStatus.Non, InfusionState.Non);
             }
+            else { return; }
 
             try
             {
@@ -375,10 +377,6 @@ namespace prineRix
                 //write
                 try
                 {
-                    // FileMode.Create makes a new file or truncates an existing one of the same
-                    // name.
-                    var st = new FileStream(saveFileDialog.FileName, FileMode.Create);
-
                     //create study file history || and get study file history from csv files
                     StudyHistory sh = null;
 
@@ -386,14 +384,19 @@ namespace prineRix
                     // untouched.
                     if (m_DataMan.loadStudyFromXML(ref sh, m_StudyInfos[dataGridViewStudyList.CurrentCell.RowIndex].Remark))
                     {
+                        // FileMode.Create makes a new file or truncates an existing one of the same
+                        // name.
+                        var st = new FileStream(saveFileDialog.FileName, FileMode.Create);
+
                         // Writes the study as CSV to the open stream, together with the
                         // institution and department given to the constructor.
                         m_DataMan.createCSVData(st, sh, m_Institution, m_Department);
-                    }
 
-                    // Closing the stream flushes the written data to the chosen file.
-                    st.Close();
-                    st.Dispose();
+                        // Closing the stream flushes the written data to the chosen file.
+                        st.Close();
+                        st.Dispose();
+                    }
+                    else { throw new FileLoadException(); }
  
                 }
                 catch (Exception ex)
