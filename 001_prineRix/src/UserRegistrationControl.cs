@@ -75,12 +75,15 @@ namespace prineRix
             this.textBoxOperatorPassword.MaxLength = UserDef.TextLengthMax;
             this.textBoxPassword.MaxLength = UserDef.TextLengthMax;
 
-            // Ten numbered rows with no name, ID or password behind them; TmpPassword and
-            // LocalUserInfo stay unset here.
+            // Ten numbered rows with empty name and ID cells and an empty TmpPassword;
+            // LocalUserInfo stays unset here.
             this.dataGridViewOperatorList.RowCount = 10;
+            this.TmpPassword = new string[10];
             for (int index=0; index < 10; index++)
             {
                 this.dataGridViewOperatorList.Rows[index].Cells[COL_INDEX].Value = index + 1;
+                this.dataGridViewOperatorList.Rows[index].Cells[COL_USER_NAME].Value = string.Empty;
+                this.dataGridViewOperatorList.Rows[index].Cells[COL_USER_ID].Value = string.Empty;
             }
             // Subscribed after the rows are built, so any current-cell change raised while the
             // rows are created does not reach the handler.
