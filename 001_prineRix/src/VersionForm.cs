@@ -47,14 +47,17 @@ namespace prineRix
 
             Icon = UserDef.AppIcon;
 
-            this.Text = msglst.VersionList.TitleBar;
-            labelProductName.Text = msglst.VersionList.LabelProductName + " : " + System.Windows.Forms.Application.ProductName;
-            labelProductVersion.Text = msglst.VersionList.LabelProductVerswion + " : " + System.Windows.Forms.Application.ProductVersion;
-            labelCompanyName.Text = msglst.VersionList.LabelCompanyName + " : " + System.Windows.Forms.Application.CompanyName;
-            labelSupport1.Text = msglst.VersionList.LabelSupport1;
-            labelSupport2.Text = msglst.VersionList.LabelSupport2;
-            linkLabelEmail.Text = msglst.VersionList.LabelEmail;
-            linkLabelURL.Text = msglst.VersionList.LabelURL;
+            if (msglst != null)
+            {
+                this.Text = msglst.VersionList.TitleBar;
+                labelProductName.Text = msglst.VersionList.LabelProductName + " : " + System.Windows.Forms.Application.ProductName;
+                labelProductVersion.Text = msglst.VersionList.LabelProductVerswion + " : " + System.Windows.Forms.Application.ProductVersion;
+                labelCompanyName.Text = msglst.VersionList.LabelCompanyName + " : " + System.Windows.Forms.Application.CompanyName;
+                labelSupport1.Text = msglst.VersionList.LabelSupport1;
+                labelSupport2.Text = msglst.VersionList.LabelSupport2;
+                linkLabelEmail.Text = msglst.VersionList.LabelEmail;
+                linkLabelURL.Text = msglst.VersionList.LabelURL;
+            }
 
             //フォームの背景画像の色で表示させるためにバックカラーをフォームと同じにする
             labelProductName.BackColor = System.Drawing.Color.Transparent;
@@ -66,7 +69,7 @@ namespace prineRix
             linkLabelURL.BackColor = System.Drawing.Color.Transparent;
 
             //言語によりサポートURLを変える
-            switch (msglst.LanguageTitle)
+            switch (msglst != null ? msglst.LanguageTitle : null)
             {
                 // Default, English and any title not listed all share the English support page;
                 // only the Japanese title selects the Japanese page.
@@ -101,7 +104,7 @@ namespace prineRix
             this.Controls.Add(linkLabelURL);
 
             //表示すべき言語名に応じて、フォントの変更を行う
-            setDisplayFont(msglst.LanguageTitle);
+            setDisplayFont(msglst != null ? msglst.LanguageTitle : null);
         }
 
         /// <summary>
