@@ -655,7 +655,8 @@ namespace prineRix
         /// <summary>
         /// Reads PumpDB.dat from filepath under the shared lock and replaces the contents of pumpdb
         /// with the stored entries, creating the list when it is null. Returns false when the file
-        /// does not exist. Read failures are retried like the writes in savePumpActStateData.
+        /// does not exist or still cannot be read after the retries, which work like the writes in
+        /// savePumpActStateData.
         /// </summary>
         public bool loadPumpActStateData(ref List<PumpDB> pumpdb, string filepath)
         {
@@ -715,7 +716,7 @@ namespace prineRix
                             // earlier contents.
                             Cursor.Current = cur;
                             MessageBox.Show("Pump Database Access Error!", "Message");
-                            return true;
+                            return false;
                         }
                         else
                         {
