@@ -91,6 +91,8 @@ namespace BaseStationManager
         private MemoryStream m_MemoryStream;
         /// <summary>非同期受信完了フラグ</summary>
         bool m_IsFinish;
+        /// <summary>Set while a read chain started by receiveDataAsync is still outstanding.</summary>
+        bool m_IsReading;
 
         ///----------------------------
         /// 初期処理
@@ -129,14 +131,11 @@ namespace BaseStationManager
         {
             m_Msg = "";
 
-            // A client left over from an earlier call is closed only if it still reports
-            // Connected. Either way its reference is dropped before the new one is made.
+            // A client left over from an earlier call is closed and its reference dropped
+            // before the new one is made.
             if (m_TcpClient != null)
             {
-                if (m_TcpClient.Connected)
-                {
-                    m_TcpClient.Close();
-                }
+                m_TcpClient.Close();
                 m_TcpClient = null;
             }
 
@@ -171,10 +170,7 @@ namespace BaseStationManager
 
             if (m_TcpClient != null)
             {
-                if (m_TcpClient.Connected)
-                {
-                    m_TcpClient.Close();
-                }
+                m_TcpClient.Close();
                 m_TcpClient = null;
             }
 
@@ -980,12 +976,18 @@ namespace BaseStationManager
                 System.DateTime datStart = System.DateTime.Now;
 
                 //非同期受信の開始
-                m_IsFinish = false;
-                // A fresh stream is made before BeginRead so that the callback chain appends only
-                // this reply's bytes. The flag is also cleared first, so a value left from an
-                // earlier receive cannot end the wait early.
-                m_MemoryStream = new MemoryStream();
-                m_NetStream.BeginRead(m_ReadBuff, 0, m_ReadBuff.Length, AsyncReadCallback, m_NetStream);
+                // A read still outstanding from an earlier call that timed out is waited on again
+                // instead of starting a second one. Otherwise a fresh stream is made before
+                // BeginRead so that the callback chain appends only this reply's bytes. The flag
+                // is also cleared first, so a value left from an earlier receive cannot end the
+                // wait early.
+                if (m_IsReading == false)
+                {
+                    m_IsFinish = false;
+                    m_MemoryStream = new MemoryStream();
+                    m_IsReading = true;
+                    m_NetStream.BeginRead(m_ReadBuff, 0, m_ReadBuff.Length, AsyncReadCallback, m_NetStream);
+                }
 
                 //終了を待機する
                 while (m_IsFinish == false)
@@ -1016,6 +1018,7 @@ namespace BaseStationManager
             catch (Exception ex)
             {
                 m_Msg = "receiveDataAsync : " + ex.Message;
+                m_IsReading = false;
                 return false;
             }
             return true;
@@ -1036,6 +1039,7 @@ namespace BaseStationManager
                 if (readLength <= 0)
                 {
                     //ストリームが閉じていれば終了
+                    m_IsReading = false;
                     m_IsFinish = true;
                     return;
                 }
@@ -1055,6 +1059,7 @@ namespace BaseStationManager
                     else
                     {
                         //受信完了
+                        m_IsReading = false;
                         m_IsFinish = true;
                     }
                 }
@@ -1063,11 +1068,13 @@ namespace BaseStationManager
                     // An exception here leaves m_IsFinish false, so receiveDataAsync ends through
                     // its timeout, and the timeout text replaces this message.
                     m_Msg = "AsyncReadCallback : " + ex.Message;
+                    m_IsReading = false;
                 }
             }
             catch (Exception ex)
             {
                 m_Msg = "AsyncReadCallback : " + ex.Message;
+                m_IsReading = false;
             }
         }
 
