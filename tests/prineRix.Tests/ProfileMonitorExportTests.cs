@@ -119,6 +119,29 @@ namespace prineRix.Tests
         }
 
         [Fact]
+        public void ProfileListDeletesTheLastOfMoreProfilesThanItsBlankRows()
+        {
+            DataManagement dm = dataManagement();
+            for (int i = 0; i < 21; i++)
+            {
+                dm.saveGroupInfoData(profile("P" + i.ToString("D2")), "P" + i.ToString("D2"));
+            }
+            List<GroupInformation> list = new List<GroupInformation>();
+            dm.getGroupInfoList(ref list);
+            GroupProfileListForm form = new GroupProfileListForm(ref list, false, new MessageList(), dm, new StudyHistory());
+            form.Show();
+            try
+            {
+                DataGridView profiles = Harness.Get<DataGridView>(form, "dataGridViewGroupProfile");
+                profiles.CurrentCell = profiles[1, 20];
+                Harness.Answer(() => Harness.Click(form, "buttonDelete"));
+                Assert.Equal(20, list.Count);
+                Assert.Equal(19, profiles.CurrentCell.RowIndex);
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
         public void DeadVolumeFormWritesTotalVolumeAndFlushingMinutesFromItsInputs()
         {
             GroupInformation group = new GroupInformation();
@@ -175,6 +198,27 @@ namespace prineRix.Tests
         }
 
         [Fact]
+        public void MonitorInKvoSpansTheKvoDaysAndPredictsTheRefillAtTheKvoRate()
+        {
+            StudyHistory h = study("KVO", "Oper", 60);
+            h.KVOInfo.Duration = 3;
+            h.KVOInfo.FlowRate = 2;
+            h.AnimalInfos[0].KVOStartTime = h.AnimalInfos[0].PumpStartTime;
+            RefillAlertVol alert = new RefillAlertVol();
+            MonitorForm form = new MonitorForm(ref h, ref alert, new MessageList(), StudyStatus.KVO);
+            form.Show();
+            try
+            {
+                Assert.Equal(72.0, Harness.Get<double>(form, "m_AxisXMax"));          // 3 days in hours
+                Harness.Click(form, "buttonEnter");
+                Harness.Get<NumericUpDown>(form, "numericUpDownAlarmSetting").Value = 120;
+                DateTime start = DateTime.Parse(h.AnimalInfos[0].PumpStartTime);
+                Assert.Equal(start.AddHours(65).ToString(UserDef.DateTimeFormat), Harness.Get<TextBox>(form, "textBoxExchangeTime").Text);   // 130 ul at 2 ul/hr
+            }
+            finally { form.Close(); form.Dispose(); }
+        }
+
+        [Fact]
         public void PastStudiesListCompletedOnesWithoutTheAdministratorsAndLoadAndDeleteThem()
         {
             DataManagement dm = dataManagement();
@@ -209,6 +253,37 @@ namespace prineRix.Tests
                 Harness.Answer(() => Harness.Click(form, "buttonDelete"));
                 Assert.False(File.Exists(Path.Combine(dm.BaseDirectory, "study310", "OP1.std")));
                 Assert.Empty(Harness.Get<List<StudyInformation>>(form, "m_StudyInfos"));
+            }
+            finally { form.Close(); }
+        }
+
+        [Fact]
+        public void PastStudiesSortedAgainKeepEachRowOnItsStudyAndPassOverAFileGoneSinceTheListing()
+        {
+            DataManagement dm = dataManagement();
+            foreach (string id in new[] { "S1", "S2", "S3" })
+            {
+                StudyHistory h = study(id, "Oper", 300);
+                h.IsStudyComplete = true;
+                h.StudyInfo.StudyName = "Same";
+                dm.saveStudyToXML(h, id);
+            }
+            StudySelectionForm form = new StudySelectionForm(ref dm, "Inst", "Dept", "Admin", new MessageList());
+            form.Show();
+            try
+            {
+                DataGridView grid = Harness.Get<DataGridView>(form, "dataGridViewStudyList");
+                // by ID, by name descending, then by name ascending, where the grid breaks the ties by ID
+                foreach (int column in new[] { 1, 0, 0 })
+                {
+                    Harness.Call(form, "dataGridViewStudyList_ColumnHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(column, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+                }
+                Assert.Equal(new object[] { "S1", "S2", "S3" }, grid.Rows.Cast<DataGridViewRow>().Take(3).Select(r => r.Cells[1].Value));
+                Assert.Equal(new[] { "S1", "S2", "S3" }, Harness.Get<List<StudyInformation>>(form, "m_StudyInfos").Select(s => s.StudyID));
+
+                File.Delete(Path.Combine(dm.BaseDirectory, "study310", "S1.std"));
+                grid.CurrentCell = grid[0, 0];
+                Assert.Empty(Harness.Answer(() => Harness.Click(form, "buttonLoad")));
             }
             finally { form.Close(); }
         }
