@@ -16,7 +16,7 @@ using Xunit;
 
 namespace prineRix.Tests
 {
-    /// <summary>Jobs J1-J8: accounts, login, customize, network, language and version, from MainForm.</summary>
+    /// <summary>Accounts, login, customize, network, language and version, from MainForm.</summary>
     public class AccountAndSettingsTests
     {
         // ---- helpers ----
@@ -116,7 +116,7 @@ namespace prineRix.Tests
         // ---- jobs ----
 
         [Fact]
-        public void J1FirstRunRefusesGapsThenWritesTheUserFileAndShowsTheMenu()
+        public void FirstRunRefusesGapsThenWritesTheUserFileAndShowsTheMenu()
         {
             string baseDir = Harness.NewDataHome();
             MainForm form = Harness.Start();
@@ -134,7 +134,7 @@ namespace prineRix.Tests
         }
 
         [Fact]
-        public void J2LoginReadsTheFirstRunFileClearsAWrongTryAndLetsTheRightUserInAsItsType()
+        public void LoginReadsTheFirstRunFileClearsAWrongTryAndLetsTheRightUserInAsItsType()
         {
             Harness.NewDataHome();
             MainForm form = Harness.Start();
@@ -157,7 +157,7 @@ namespace prineRix.Tests
         }
 
         [Fact]
-        public void J3UserRegistrationSavesEditsAndShowsAnOperatorTheAdminFieldsReadOnly()
+        public void UserRegistrationSavesEditsAndShowsAnOperatorTheAdminFieldsReadOnly()
         {
             string baseDir = Harness.NewDataHome();
             Users(baseDir, true);
@@ -189,7 +189,7 @@ namespace prineRix.Tests
         }
 
         [Fact]
-        public void J4RegistrationInformationListsSlotsTypesAndNamesReadOnly()
+        public void RegistrationInformationListsSlotsTypesAndNamesReadOnly()
         {
             Users(Harness.NewDataHome(), false, 2);
             MainForm form = Harness.Start();
@@ -212,7 +212,7 @@ namespace prineRix.Tests
         }
 
         [Fact]
-        public void J5CustomizeWritesTheListsAndKeepsTheKvoDefaultsWhichTheStudyScreensUse()
+        public void CustomizeWritesTheListsAndKeepsTheKvoDefaultsWhichTheStudyScreensUse()
         {
             string baseDir = Harness.NewDataHome();
             Users(baseDir, false);
@@ -253,7 +253,7 @@ namespace prineRix.Tests
         }
 
         [Fact]
-        public void J6NetworkSettingRefusesABadAddressConnectsSendingTheTimeAndDisconnects()
+        public void NetworkSettingRefusesABadAddressConnectsSendingTheTimeAndDisconnects()
         {
             Users(Harness.NewDataHome(), false);
             Station station = new Station(new Pump[0], 1);
@@ -297,7 +297,7 @@ namespace prineRix.Tests
         }
 
         [Fact]
-        public void J7LanguageChangeSwitchesCaptionsAndIsRememberedForTheNextStart()
+        public void LanguageChangeSwitchesCaptionsAndIsRememberedForTheNextStart()
         {
             Users(Harness.NewDataHome(), false);
             MainForm form = Harness.Start();
@@ -349,7 +349,7 @@ namespace prineRix.Tests
         }
 
         [Fact]
-        public void J8AboutShowsProductVersionAndCompanyFromTheAssembly()
+        public void AboutShowsProductVersionAndCompanyFromTheAssembly()
         {
             Users(Harness.NewDataHome(), false);
             MainForm form = Harness.Start();
