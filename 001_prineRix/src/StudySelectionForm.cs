@@ -519,9 +519,6 @@ namespace prineRix
 
             public int Compare(StudyInformation x, StudyInformation y)
             {
-                StudyInformation objX = (StudyInformation)x;
-                StudyInformation objY = (StudyInformation)y;
-
                 int compare = 0;
 
                 //compare
@@ -529,32 +526,32 @@ namespace prineRix
                 {
                     // The name-first case tie-breaks by ID, date and user name in turn.
                     case COL_STUDY_NAME:
-                        compare = String.Compare(objX.StudyName, objY.StudyName);
+                        compare = String.Compare(x.StudyName, y.StudyName);
                         if (compare == 0)
                         {
-                            compare = String.Compare(objX.StudyID, objY.StudyID);
+                            compare = String.Compare(x.StudyID, y.StudyID);
                             if (compare == 0)
                             {
-                                compare = String.Compare(objX.StudyDate, objY.StudyDate);
+                                compare = String.Compare(x.StudyDate, y.StudyDate);
                                 if (compare == 0)
                                 {
-                                    compare = String.Compare(objX.UserName, objY.UserName);
+                                    compare = String.Compare(x.UserName, y.UserName);
                                 }
                             }
                         }
                         break;
 
                     case COL_STUDY_ID:
-                        compare = String.Compare(objX.StudyID, objY.StudyID);
+                        compare = String.Compare(x.StudyID, y.StudyID);
                         if (compare == 0)
                         {
-                            compare = String.Compare(objX.StudyName, objY.StudyName);
+                            compare = String.Compare(x.StudyName, y.StudyName);
                             if (compare == 0)
                             {
-                                compare = String.Compare(objX.StudyDate, objY.StudyDate);
+                                compare = String.Compare(x.StudyDate, y.StudyDate);
                                 if (compare == 0)
                                 {
-                                    compare = String.Compare(objX.UserName, objY.UserName);
+                                    compare = String.Compare(x.UserName, y.UserName);
                                 }
                             }
                         }
@@ -563,32 +560,32 @@ namespace prineRix
                     case COL_STUDY_DATE:
                         // Dates are compared as strings, with the same culture-sensitive
                         // String.Compare as the other fields.
-                        compare = String.Compare(objX.StudyDate, objY.StudyDate);
+                        compare = String.Compare(x.StudyDate, y.StudyDate);
                         if (compare == 0)
                         {
-                            compare = String.Compare(objX.StudyName, objY.StudyName);
+                            compare = String.Compare(x.StudyName, y.StudyName);
                             if (compare == 0)
                             {
-                                compare = String.Compare(objX.StudyID, objY.StudyID);
+                                compare = String.Compare(x.StudyID, y.StudyID);
                                 if (compare == 0)
                                 {
-                                    compare = String.Compare(objX.UserName, objY.UserName);
+                                    compare = String.Compare(x.UserName, y.UserName);
                                 }
                             }
                         }
                         break;
 
                     case COL_USER_NAME:
-                        compare = String.Compare(objX.UserName, objY.UserName);
+                        compare = String.Compare(x.UserName, y.UserName);
                         if (compare == 0)
                         {
-                            compare = String.Compare(objX.StudyName, objY.StudyName);
+                            compare = String.Compare(x.StudyName, y.StudyName);
                             if (compare == 0)
                             {
-                                compare = String.Compare(objX.StudyID, objY.StudyID);
+                                compare = String.Compare(x.StudyID, y.StudyID);
                                 if (compare == 0)
                                 {
-                                    compare = String.Compare(objX.StudyDate, objY.StudyDate);
+                                    compare = String.Compare(x.StudyDate, y.StudyDate);
                                 }
                             }
                         }
