@@ -1257,7 +1257,7 @@ namespace prineRix
                             // Program numbers are 1-based. The count in brackets comes from the
                             // group protocol, while the Start and End markers come from each
                             // animal's own RepeatTimes.
-                            sw.Write(", " + ((int)(j + 1)).ToString());
+                            sw.Write(", " + (j + 1).ToString());
                             switch (studyhist.AnimalInfos[ii].m_InfusionProtocol.RepeatTimes[j])
                             {
                                 case 255:
@@ -1297,12 +1297,12 @@ namespace prineRix
                         }
                         else
                         {
-                            stepstr = "Step" + ((int)(j + 1 - UserDef.KVOShift)).ToString();
+                            stepstr = "Step" + (j + 1 - UserDef.KVOShift).ToString();
                         }
                     }
                     else
                     {
-                        stepstr = "Step" + ((int)(j + 1)).ToString();
+                        stepstr = "Step" + (j + 1).ToString();
                     }
 
                     sw.Write(stepstr + " : Flow Rate[ul/hr]");
