@@ -445,7 +445,8 @@ namespace prineRix
         {
             get
             {
-                // The KVO correction is in minutes, as the heading says.
+                // The number of KVO rows (StepTitleList's first three) ahead of the protocol
+                // steps; callers number the later steps from it.
                 return 3;
             }
         }
