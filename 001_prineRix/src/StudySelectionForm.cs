@@ -143,20 +143,16 @@ namespace prineRix
         //--------
         // for Sort
         //--------
-        private static int CompareByStudyNameAscending(StudyInformation a, StudyInformation b) { return String.Compare(a.StudyName, b.StudyName); }
         /// <summary>
-        /// Each comparer compares one field only, using culture-sensitive String.Compare; the
-        /// Descending versions swap their arguments to reverse the order.
+        /// Each comparer compares one field only, using culture-sensitive String.Compare, with
+        /// its arguments swapped to reverse the order.
         /// </summary>
         private static int CompareByStudyNameDescending(StudyInformation a, StudyInformation b) { return String.Compare(b.StudyName, a.StudyName); }
         
-        private static int CompareByStudyIDAscending(StudyInformation a, StudyInformation b) { return String.Compare(a.StudyID, b.StudyID); }
         private static int CompareByStudyIDDescending(StudyInformation a, StudyInformation b) { return String.Compare(b.StudyID, a.StudyID); }
 
-        private static int CompareByStudyDateAscending(StudyInformation a, StudyInformation b) { return String.Compare(a.StudyDate, b.StudyDate); }
         private static int CompareByStudyDateDescending(StudyInformation a, StudyInformation b) { return String.Compare(b.StudyDate, a.StudyDate); }
 
-        private static int CompareByUserNameAscending(StudyInformation a, StudyInformation b) { return String.Compare(a.UserName, b.UserName); }
         private static int CompareByUserNameDescending(StudyInformation a, StudyInformation b) { return String.Compare(b.UserName, a.UserName); }
         //--------
         #endregion
@@ -180,29 +176,9 @@ namespace prineRix
                 IsSortReverse = true;
 
                 //sorting for StudyInfosList
-                switch (e.ColumnIndex)
-                {
-                    // On an ascending sort the list is ordered through StudyInfosComparer, with
-                    // the same tie-breaks as the grid comparer.
-                    case COL_STUDY_NAME:
-                        m_StudyInfos.Sort(new StudyInfosComparer(SortOrder.Ascending, COL_STUDY_NAME));
-                        break;
-
-                    case COL_STUDY_ID:
-                        m_StudyInfos.Sort(new StudyInfosComparer(SortOrder.Ascending, COL_STUDY_ID));
-                        break;
-
-                    case COL_STUDY_DATE:
-                        m_StudyInfos.Sort(new StudyInfosComparer(SortOrder.Ascending, COL_STUDY_DATE));
-                        break;
-
-                    case COL_USER_NAME:
-                        m_StudyInfos.Sort(new StudyInfosComparer(SortOrder.Ascending, COL_USER_NAME));
-                        break;
-
-                    default:
-                        break;
-                }
+                // The list is ordered through StudyInfosComparer, with the same tie-breaks as the
+                // grid comparer.
+                m_StudyInfos.Sort(new StudyInfosComparer(SortOrder.Ascending, e.ColumnIndex));
             }
             else
             {
@@ -501,7 +477,7 @@ namespace prineRix
 
         /// <summary>
         /// Orders StudyInformation items with the same four-key tie-break rules as the row
-        /// comparer, so a descending sort puts the list in the grid's order.
+        /// comparer, so either sort puts the list in the grid's order.
         /// </summary>
         private class StudyInfosComparer : IComparer<StudyInformation>
         {
