@@ -166,8 +166,8 @@ namespace prineRix
 			// rows that have not yet been assigned values.
 			this.dataGridViewOperatorList.CurrentCellChanged += new System.EventHandler(this.dataGridViewOperatorList_CurrentCellChanged);
 
-			// For an operator session, only the institution, department and administrator boxes
-			// are locked; the operator editor, grid, checkbox and OK stay usable.
+			// For an operator session everything is locked: every box is read-only, and the
+			// checkbox, Add, Delete and OK are disabled, so only Cancel closes the dialog.
 			if (accounttype == AccountType.Operator)
 			{
 				// 操作者のみがログインしている状態
@@ -179,6 +179,15 @@ namespace prineRix
 				textBoxLoginID.ReadOnly = true;
 				textBoxPassword.ReadOnly = true;
 				textBoxConfirmation.ReadOnly = true;
+
+				textBoxOperatorName.ReadOnly = true;
+				textBoxOperatorID.ReadOnly = true;
+				textBoxOperatorPassword.ReadOnly = true;
+				textBoxOperatorConfirmation.ReadOnly = true;
+				checkBoxEnableAccessControl.Enabled = false;
+				buttonAdd.Enabled = false;
+				buttonDelete.Enabled = false;
+				buttonOK.Enabled = false;
 			}
 
 			this.m_DM = dm;

@@ -157,7 +157,7 @@ namespace prineRix.Tests
         }
 
         [Fact]
-        public void UserRegistrationSavesEditsAndShowsAnOperatorTheAdminFieldsReadOnly()
+        public void UserRegistrationSavesEditsAndLetsAnOperatorChangeNothing()
         {
             string baseDir = Harness.NewDataHome();
             Users(baseDir, true);
@@ -181,9 +181,15 @@ namespace prineRix.Tests
 
                 form = Harness.Start();
                 Login(form, "op2", "pw2");
-                Open(form, "toolStripMenuItemUserRegist", f => readOnly = new[] { "textBoxInstitution", "textBoxDepartment", "textBoxName",
-                    "textBoxLoginID", "textBoxPassword", "textBoxConfirmation", "textBoxOperatorName" }.Select(n => Get<TextBox>(f, n).ReadOnly).ToArray());
-                Assert.Equal(new[] { true, true, true, true, true, true, false }, readOnly);
+                Open(form, "toolStripMenuItemUserRegist", f =>
+                {
+                    readOnly = new[] { "textBoxInstitution", "textBoxDepartment", "textBoxName", "textBoxLoginID", "textBoxPassword",
+                        "textBoxConfirmation", "textBoxOperatorName" }.Select(n => Get<TextBox>(f, n).ReadOnly).ToArray();
+                    AddOperator(f, 2, "Op Three", "op3", "pw3");
+                    Harness.Click(f, "buttonOK");
+                });
+                Assert.DoesNotContain("Op Three", Load(baseDir).UserName);
+                Assert.Equal(new[] { true, true, true, true, true, true, true }, readOnly);
             }
             finally { Harness.Close(form); }
         }
