@@ -48,8 +48,8 @@ namespace prineRix
         /// </summary>
         private string[] TmpPassword;
         /// <summary>
-        /// The record passed to the second constructor. OK writes the edits into it, and
-        /// checkUserInformation validates it.
+        /// The record passed to the second constructor, or an empty one from the default
+        /// constructor. OK writes the edits into it, and checkUserInformation validates it.
         /// </summary>
         private UserInformation LocalUserInfo;
 
@@ -75,10 +75,11 @@ namespace prineRix
             this.textBoxOperatorPassword.MaxLength = UserDef.TextLengthMax;
             this.textBoxPassword.MaxLength = UserDef.TextLengthMax;
 
-            // Ten numbered rows with empty name and ID cells and an empty TmpPassword;
-            // LocalUserInfo stays unset here.
+            // Ten numbered rows with empty name and ID cells and an empty TmpPassword, and an empty
+            // record for OK to fill.
             this.dataGridViewOperatorList.RowCount = 10;
             this.TmpPassword = new string[10];
+            this.LocalUserInfo = new UserInformation();
             for (int index=0; index < 10; index++)
             {
                 this.dataGridViewOperatorList.Rows[index].Cells[COL_INDEX].Value = index + 1;
