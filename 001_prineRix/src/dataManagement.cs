@@ -862,10 +862,10 @@ namespace prineRix
 
         /// <summary>
         /// Checks for the group profile named filename in the profile folder under the base
-        /// directory and deserializes it. Returns false when that file does not exist; a parse
-        /// error throws.
+        /// directory and deserializes it into groupinfo. Returns false when that file does not
+        /// exist; a parse error throws.
         /// </summary>
-        public bool loadGroupInfoData(GroupInformation groupinfo, string filename)
+        public bool loadGroupInfoData(ref GroupInformation groupinfo, string filename)
         {
             if (!File.Exists(m_BaseDirectory + @"\" + UserDef.GroupProfileSubDirectory + @"\" + filename + UserDef.GroupProfileExtension))
             {
