@@ -1773,8 +1773,8 @@ namespace prineRix
         private void AsyncReadCallback(IAsyncResult iar)
         {
             // Runs on a thread-pool thread. Each call appends what EndRead returned and chains
-            // another read while the socket already has bytes waiting. When none are waiting, the
-            // reply counts as complete, so a reply is whatever arrived together in one burst.
+            // another read while the socket already has bytes waiting or the header's length has
+            // not yet arrived. Otherwise the reply counts as complete.
             try
             {
                 NetworkStream ns = (NetworkStream)iar.AsyncState;
@@ -1799,7 +1799,11 @@ namespace prineRix
                         m_MemoryStream.Write(m_ReadBuff, 0, bytes);
 
                         // 未受信のデータがあれば、残りのデータを取得する
-                        if (ns.DataAvailable == true)
+                        // Reading also goes on while fewer bytes have come than the header
+                        // announces (3 bytes, then the payload length in bytes 1-2, big-endian),
+                        // so a reply split over several TCP segments is read whole.
+                        byte[] recv = m_MemoryStream.ToArray();
+                        if (ns.DataAvailable == true || recv.Length < 3 || recv.Length < 3 + recv[1] * 256 + recv[2])
                         {
                             ns.BeginRead(m_ReadBuff,
                                         0, m_ReadBuff.Length,
@@ -1807,8 +1811,8 @@ namespace prineRix
                         }
                         else
                         {
-                            // Nothing more is buffered, so receiveDataAsync can leave its polling
-                            // loop on its next 10 ms check.
+                            // The whole reply is in and nothing more is buffered, so
+                            // receiveDataAsync can leave its polling loop on its next 10 ms check.
                             m_ReadPending = false;
                             m_Complete = true;
                         }

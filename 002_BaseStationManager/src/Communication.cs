@@ -1051,7 +1051,11 @@ namespace BaseStationManager
                     m_MemoryStream.Write(m_ReadBuff, 0, readLength);
 
                     //さらに受信データがあるか調べる
-                    if (ns.DataAvailable)
+                    // Reading also goes on while fewer bytes have come than the header announces
+                    // (3 bytes, then the payload length in bytes 1-2, big-endian), so a reply split
+                    // over several TCP segments is read whole.
+                    byte[] recv = m_MemoryStream.ToArray();
+                    if (ns.DataAvailable || recv.Length < 3 || recv.Length < 3 + recv[1] * 256 + recv[2])
                     {
                         //さらに受信があるので、もう一度非同期受信を開始する
                         ns.BeginRead(m_ReadBuff, 0, m_ReadBuff.Length, AsyncReadCallback, ns);

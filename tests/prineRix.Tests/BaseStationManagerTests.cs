@@ -1,14 +1,22 @@
 using System;
+using System.Collections.Concurrent;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Threading;
+using System.Threading.Tasks;
 using BaseStation;
 using BaseStationManager;
+using PumpDBManager;
 using Xunit;
 using GetPumpListOption = prineRix.Communication.GetPumpListOption;
 
 namespace prineRix.Tests
 {
-    /// <summary>Each job of the maintenance tool's Communication against the base-station stand-in.</summary>
+    /// <summary>
+    /// Each job of the maintenance tool's Communication against the base-station stand-in, and the
+    /// reply framing that it shares with the program's Communication.
+    /// </summary>
     public class BaseStationManagerTests : IDisposable
     {
         private const string S1 = "31 30 30 30 30 31", S2 = "31 30 30 30 30 32", S9 = "31 30 30 30 30 39";
@@ -81,6 +89,41 @@ namespace prineRix.Tests
         {
             Assert.Equal("F7 00 06 " + S2, ask(m_Com.deletePumpInfo("100002")));
             Assert.Equal("F0 00 08 " + S1 + " 03 E8", ask(m_Com.getPumpList()));
+        }
+
+        [Fact]
+        public void BothCommunicationsReadAReplyThatComesInTwoPartsWhole()
+        {
+            byte[] reply = { 0xF0, 0x00, 0x08, 0x31, 0x30, 0x30, 0x30, 0x30, 0x31, 0x03, 0xE8 };
+            TcpListener device = new TcpListener(IPAddress.Loopback, 0);
+            device.Start();
+            int port = ((IPEndPoint)device.LocalEndpoint).Port;
+            Func<Socket> answerInTwoParts = () =>
+            {
+                Socket s = device.AcceptSocket();
+                s.Receive(new byte[64]);
+                s.Send(reply, 5, SocketFlags.None);
+                Thread.Sleep(300);
+                s.Send(reply, 5, reply.Length - 5, SocketFlags.None);
+                return s;
+            };
+            prineRix.Communication program = new prineRix.Communication();
+            BlockingCollection<byte[]> replies = new BlockingCollection<byte[]>();
+            program.setRecvProcess((data, code) => replies.Add(data), StudyStatus.AnimalRegistration);
+            try
+            {
+                Assert.True(m_Com.connectHost("127.0.0.1", port));
+                Task<Socket> tool = Task.Run(answerInTwoParts);
+                Assert.Equal(StandIn.Hex(reply), ask(m_Com.getPumpList()));
+                Assert.True(program.connectHost("127.0.0.1", port));
+                Task<Socket> prog = Task.Run(answerInTwoParts);
+                byte[] received = null;
+                Assert.True(program.getPumpList(StudyStatus.AnimalRegistration) && replies.TryTake(out received, 5000));
+                Assert.Equal(reply, received);
+                tool.Result.Close();
+                prog.Result.Close();
+            }
+            finally { program.Dispose(); device.Stop(); }
         }
 
         [Fact]
