@@ -1353,13 +1353,20 @@ namespace prineRix
                                             // start-time capture is reset. The log is read with
                                             // m_IsClearLog set, so the reply only moves
                                             // LogTimeStamp, and the schedule is sent after that.
+                                            // A schedule that could not be built is not sent: the
+                                            // row is aborted, as Abort does for a scheduling row.
                                             byte[] schedule = new byte[144];
-                                            createScheduleData(ref schedule, m_StudyHist.AnimalInfos[m_AnimalCounter]);
+                                            if (!createScheduleData(ref schedule, m_StudyHist.AnimalInfos[m_AnimalCounter]))
+                                            {
+                                                animaltable.Status = PumpStateType.STATE_ABORT;
+                                                m_StudyHist.AnimalInfos[m_AnimalCounter].IndividualAbortTime = DateTime.Now.ToString(UserDef.DateTimeFormat);
+                                            }
                                             animaltable.StartEpochTime = 0;
                                             animaltable.GetStartTimeFlag = false;
                                             animaltable.Schedule = schedule;
                                             m_IsClearLog = true;
-                                            if (m_Communication.getPumpLog(m_StudyHist.AnimalInfos[m_AnimalCounter].PumpID, animaltable.LogTimeStamp, StudyStatus.StudyStart))
+                                            if (animaltable.Status == PumpStateType.STATE_SETSCHEDULE &&
+                                                m_Communication.getPumpLog(m_StudyHist.AnimalInfos[m_AnimalCounter].PumpID, animaltable.LogTimeStamp, StudyStatus.StudyStart))
                                             {
                                                 // Blocks until pumpManagementProccess has handled a
                                                 // reply and cleared m_IsClearLog, so setSchedule is
