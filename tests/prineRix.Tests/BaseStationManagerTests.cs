@@ -92,7 +92,7 @@ namespace prineRix.Tests
         }
 
         [Fact]
-        public void BothCommunicationsReadAReplyThatComesInTwoPartsWhole()
+        public async Task BothCommunicationsReadAReplyThatComesInTwoPartsWhole()
         {
             byte[] reply = { 0xF0, 0x00, 0x08, 0x31, 0x30, 0x30, 0x30, 0x30, 0x31, 0x03, 0xE8 };
             TcpListener device = new TcpListener(IPAddress.Loopback, 0);
@@ -120,8 +120,8 @@ namespace prineRix.Tests
                 byte[] received = null;
                 Assert.True(program.getPumpList(StudyStatus.AnimalRegistration) && replies.TryTake(out received, 5000));
                 Assert.Equal(reply, received);
-                tool.Result.Close();
-                prog.Result.Close();
+                (await tool).Close();
+                (await prog).Close();
             }
             finally { program.Dispose(); device.Stop(); }
         }
